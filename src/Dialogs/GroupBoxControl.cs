@@ -1,0 +1,7 @@
+namespace Dialogs {
+	/// <summary>
+	/// The dialogs' the group box.
+	/// </summary>
+	public class GroupBoxControl : System.Windows.Forms.GroupBox {
+	}
+}
