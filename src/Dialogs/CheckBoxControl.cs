@@ -1,6 +1,6 @@
 namespace Dialogs {
 	/// <summary>
-	/// The dialogs' the check box.
+	/// The dialogs' check box.
 	/// </summary>
 	public class CheckBoxControl : System.Windows.Forms.CheckBox {
 	}

@@ -19,8 +19,7 @@ namespace Dialogs {
 			cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			cancelButton.Location = new System.Drawing.Point(162, 15);
 			cancelButton.Text = Localization.StringTable.GetText4();
-			((ContainerPanel)buttonPanel).GetInnerPanel().Controls.Add(okButton);
-			((ContainerPanel)buttonPanel).GetInnerPanel().Controls.Add(cancelButton);
+			((ContainerPanel)buttonPanel).GetInnerPanel().Controls.AddRange(new System.Windows.Forms.Control[] { okButton, cancelButton });
 			AcceptButton = okButton;
 			CancelButton = cancelButton;
 			headerPanel.Dock = System.Windows.Forms.DockStyle.Top;

@@ -1,6 +1,6 @@
 namespace Dialogs {
 	/// <summary>
-	/// The dialogs' the group box.
+	/// The dialogs' group box.
 	/// </summary>
 	public class GroupBoxControl : System.Windows.Forms.GroupBox {
 	}

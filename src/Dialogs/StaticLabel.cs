@@ -1,6 +1,6 @@
 namespace Dialogs {
 	/// <summary>
-	/// The dialogs' the label.
+	/// The dialogs' label.
 	/// </summary>
 	public class StaticLabel : System.Windows.Forms.Label {
 	}
