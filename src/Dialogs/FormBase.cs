@@ -32,13 +32,5 @@ namespace Dialogs {
 			MaximizeBox = false;
 			MinimizeBox = false;
 		}
-		
-		protected void SetAutoScaleDimensions(System.Drawing.SizeF dimensions) {
-			AutoScaleDimensions = dimensions;
-		}
-		
-		protected void SetAutoScaleMode(System.Windows.Forms.AutoScaleMode mode) {
-			AutoScaleMode = mode;
-		}
 	}
 }

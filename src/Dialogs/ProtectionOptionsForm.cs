@@ -288,8 +288,8 @@ namespace Dialogs {
 			toolTip.SetToolTip(allowPrintingCheck, Localization.StringTable.GetText48());
 			allowPrintingCheck.UseVisualStyleBackColor = true;
 			// form
-			SetAutoScaleDimensions(new System.Drawing.SizeF(6f, 13f));
-			SetAutoScaleMode(System.Windows.Forms.AutoScaleMode.Font);
+			AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			ClientSize = new System.Drawing.Size(428, 444);
 			Name = Localization.StringTable.GetText49();
 			Text = Localization.StringTable.GetText50();
