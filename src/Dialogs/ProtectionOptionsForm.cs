@@ -36,7 +36,7 @@ namespace Dialogs {
 		/// user password below is returned as typed, possibly empty.
 		/// </summary>
 		public string GetOwnerPassword() {
-			var n=ownerPasswordBox.Text; return string.IsNullOrEmpty(n) ? null : n;
+			return string.IsNullOrEmpty(ownerPasswordBox.Text) ? null : ownerPasswordBox.Text;
 		}
 		
 		public string GetUserPassword() {
